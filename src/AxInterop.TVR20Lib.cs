@@ -150,5 +150,10 @@ namespace TVR20Lib
         public virtual extern bool Set3DBorder(short b3DLOOK);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(39)]
         public virtual extern bool SettitleandTS(short showtitle, short showTS);
+        public virtual extern event _Tvr20Events_EventMsgEventHandler EventMsg;
+        public virtual extern event _Tvr20Events_AlarmStatusEventHandler AlarmStatus;
+        public virtual extern event _Tvr20Events_TestCodeEventHandler TestCode;
+        public virtual extern event _Tvr20Events_DblClickEventHandler DblClick;
+        public virtual extern event _Tvr20Events_ClickEventHandler Click;
     }
 }

@@ -171,6 +171,12 @@ namespace TVR20Lib {
 	bool SettitleandTS(short showtitle, short showTS);
   }
   
+  [ComImport]
+  [Guid("EC9FDB88-8549-4CEA-A9AE-DB17F487DCD0")]
+  [CoClass(typeof(Tvr20Class))]
+  public interface Tvr20 : _Tvr20, _Tvr20Events_Event {
+  }
+  
   [ComVisible(false)]
   public delegate void _Tvr20Events_EventMsgEventHandler(short MsgCode);
   
@@ -211,5 +217,21 @@ namespace TVR20Lib {
     [DispId(-600)]
     [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     void Click();
+  }
+  
+  [ComEventInterface(typeof(_Tvr20Events), typeof(_Tvr20Events_EventProvider))]
+  [ComVisible(false)]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  public interface _Tvr20Events_Event {
+    
+    event _Tvr20Events_EventMsgEventHandler EventMsg;
+    
+    event _Tvr20Events_AlarmStatusEventHandler AlarmStatus;
+    
+    event _Tvr20Events_TestCodeEventHandler TestCode;
+    
+    event _Tvr20Events_DblClickEventHandler DblClick;
+    
+    event _Tvr20Events_ClickEventHandler Click;
   }
 }
