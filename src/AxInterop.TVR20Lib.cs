@@ -24,27 +24,27 @@ namespace TVR20Lib
             this.m_ClickDelegate = null;
         }
 
-        public void EventMsg(short a)
+        public void EventMsg(short MsgCode)
         {
             if (this.m_EventMsgDelegate != null)
             {
-                this.m_EventMsgDelegate(a);
+                this.m_EventMsgDelegate(MsgCode);
             }
         }
 
-        public void AlarmStatus(short a)
+        public void AlarmStatus(short Channel)
         {
             if (this.m_AlarmStatusDelegate != null)
             {
-                this.m_AlarmStatusDelegate(a);
+                this.m_AlarmStatusDelegate(Channel);
             }
         }
 
-        public void TestCode(short a)
+        public void TestCode(short TTCode)
         {
             if (this.m_TestCodeDelegate != null)
             {
-                this.m_TestCodeDelegate(a);
+                this.m_TestCodeDelegate(TTCode);
             }
         }
 
