@@ -60,9 +60,9 @@ namespace TVR20Lib
         private void Init()
         {
             IConnectionPoint cp = null;
-            // Fixed 16-byte GUID of the outgoing interface whose connection point is requested;
+            // The GUID of the outgoing interface whose connection point is requested;
             // FindConnectionPoint takes it by ref.
-            Guid g = new Guid(new byte[] { 0xcb, 0x5b, 0x25, 0x3f, 0x1a, 0x10, 0x3d, 0x4d, 0xb1, 0x0d, 0xe4, 0xbb, 0x82, 0xff, 0xc4, 0xc9 });
+            Guid g = typeof(_Tvr20Events).GUID;
             // A failing lookup surfaces as an exception, and because the fields are assigned after
             // it, they keep their previous null state.
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out cp);
