@@ -50,7 +50,6 @@ namespace TVR20Lib
             // here with InvalidCastException; a null argument passes the cast and only fails
             // later, when Init calls through it.
             m_ConnectionPointContainer = (IConnectionPointContainer)ConnectionPointContainer;
-            return;
         }
         
         /// <summary>
@@ -70,7 +69,6 @@ namespace TVR20Lib
             // A fresh list goes with every fresh connection point, since the last remove nulls
             // both together.
             m_aEventSinkHelpers = new ArrayList();
-            return;
         }
         
         /// <summary>
@@ -90,11 +88,9 @@ namespace TVR20Lib
                 // Every handler gets its own sink and cookie, even when the same delegate is added
                 // twice.
                 _Tvr20Events_SinkHelper eventSinkHelper = new _Tvr20Events_SinkHelper();
-                int cookie = 0;
                 // Advise runs before the sink is stored, so if it throws, no sink without a cookie
                 // ever enters the list.
-                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
-                eventSinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 // Only this one delegate field is set, so the sink matches in remove_EventMsg and
                 // in no other remove_ method.
                 eventSinkHelper.m_EventMsgDelegate = eventMsgDelegate;
@@ -162,9 +158,7 @@ namespace TVR20Lib
                     Init();
                 }
                 _Tvr20Events_SinkHelper eventSinkHelper = new _Tvr20Events_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
-                eventSinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 // The sink carries only the AlarmStatus delegate, and its other delegate fields
                 // stay unset.
                 eventSinkHelper.m_AlarmStatusDelegate = alarmStatusDelegate;
@@ -219,9 +213,7 @@ namespace TVR20Lib
                     Init();
                 }
                 _Tvr20Events_SinkHelper eventSinkHelper = new _Tvr20Events_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
-                eventSinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 // The cookie is stored on the sink before the sink is listed, because the matching
                 // remove needs it for Unadvise.
                 eventSinkHelper.m_TestCodeDelegate = testCodeDelegate;
@@ -276,11 +268,9 @@ namespace TVR20Lib
                     Init();
                 }
                 _Tvr20Events_SinkHelper eventSinkHelper = new _Tvr20Events_SinkHelper();
-                int cookie = 0;
                 // The control holds a reference to the sink from Advise until the matching
                 // Unadvise.
-                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
-                eventSinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 eventSinkHelper.m_DblClickDelegate = dblClickDelegate;
                 m_aEventSinkHelpers.Add(eventSinkHelper);
             }
@@ -331,9 +321,7 @@ namespace TVR20Lib
                     Init();
                 }
                 _Tvr20Events_SinkHelper eventSinkHelper = new _Tvr20Events_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
-                eventSinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(eventSinkHelper, out eventSinkHelper.m_dwCookie);
                 // The handler is assigned after Advise succeeds, so this sink sits in the list
                 // only once it has a valid cookie.
                 eventSinkHelper.m_ClickDelegate = clickDelegate;
