@@ -15,7 +15,7 @@ namespace TVR20Lib
     using System.Runtime.InteropServices.ComTypes;
 
     /// <summary>
-    /// EventProvider is a class the implements the managed EventProvider abstraction, and serves
+    /// EventProvider is a class that implements the managed EventProvider abstraction, and serves
     /// as a bridge between called unmanaged components and the .NET event architecture.  It
     /// basically takes unmanaged event sources and exposes .NET strong-typed events that can be
     /// wired up to anywhere a standard .NET event would be expected.  It will properly terminate
